@@ -37,7 +37,7 @@ namespace SilverlightApplication19
             treeViewItem.Dispatcher.BeginInvoke(new DelayChecking(this.DelayedCheck), treeViewItem, treeViewItem.CheckState);
         }
 
-        private void DelayedCheck(RadTreeViewItem treeItemData, System.Windows.Automation.ToggleState checkState)
+        private void DelayedCheck(RadTreeViewItem treeItemData, ToggleState checkState)
         {
             this.SetPreviewCheckedEvents(treeItemData.ParentTreeView, false);
             treeItemData.CheckState = checkState;
