@@ -37,13 +37,13 @@ namespace SilverlightApplication19
             treeViewItem.Dispatcher.BeginInvoke(new DelayChecking(this.DelayedCheck), treeViewItem, treeViewItem.CheckState);
         }
 
-        private void DelayedCheck(RadTreeViewItem treeItemData, ToggleState checkState)
+        private void DelayedCheck(RadTreeViewItem treeViewItem, ToggleState checkState)
         {
-            this.SetPreviewCheckedEvents(treeItemData.ParentTreeView, false);
-            treeItemData.CheckState = checkState;
-            this.SetPreviewCheckedEvents(treeItemData.ParentTreeView, true);
+            this.SetPreviewCheckedEvents(treeViewItem.ParentTreeView, false);
+            treeViewItem.CheckState = checkState;
+            this.SetPreviewCheckedEvents(treeViewItem.ParentTreeView, true);
         }
         
-        private delegate void DelayChecking(RadTreeViewItem treeItemData, ToggleState checkState);
+        private delegate void DelayChecking(RadTreeViewItem treeViewItem, ToggleState checkState);
     }
 }
